@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class settingsEscapeAndMenu : MonoBehaviour {
+
+	// Update is called once per frame
+	void Update () {
+		if (Application.platform==RuntimePlatform.Android){
+			if (Input.GetKeyUp(KeyCode.Home))Application.Quit();
+			if (Input.GetKeyUp(KeyCode.Escape)){
+				
+				// Only Android reaches this. The level loads after this frame, so the static below
+				// is still set first.
+				Application.LoadLevel("begin");
+				beginEscapeAndMenu.ss=2;
+			}
+			
+		}
+	}
+		
+		
+	}
