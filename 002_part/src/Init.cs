@@ -380,9 +380,9 @@ public class Init : MonoBehaviour
 
                         Destroy(strike1.gameObject,2);
 
-                        // field>=3 keeps 2*field-6 from going negative. The field<10 guard leaves
-                        // the tenth frame out of this bonus.
-                        if(field>=3 && scores[2*field-6]==10 && field <10)
+                        // field>=3 keeps 2*field-6 from going negative. A roll in the tenth frame
+                        // books this bonus too.
+                        if(field>=3 && scores[2*field-6]==10 && field <=10)
                         {
                             totals[field-3]=20+downs1;
                         }
@@ -398,7 +398,7 @@ public class Init : MonoBehaviour
                         scores[2*field-2]=downs1;
                         time=0;
                         times[2*field-2]=time;
-                        if(field>=3 && scores[2*field-6]==10 && field<10)
+                        if(field>=3 && scores[2*field-6]==10 && field<=10)
                         {
                             totals[field-3]=20+downs1;
                         }
@@ -481,7 +481,7 @@ public class Init : MonoBehaviour
                         times[2*field-1]=time;
                         // The frame before was a strike, so it now gets 10 plus both rolls of this
                         // frame. For example, 4 and 6 make that frame 20.
-                        if(field>1 && scores[2*field-4]==10 && field<10)
+                        if(field>1 && scores[2*field-4]==10 && field<=10)
                         {
                             totals[field-2]=10+downs2+downs1;
                         }

@@ -33,6 +33,7 @@ public class TouchtoMove : MonoBehaviour {
 	void Start () {
 		//读取游戏模式并记录
 		ms = PlayerPrefs.GetInt("moshi");
+		mouseClick = Application.platform != RuntimePlatform.Android;
 		startban = Time.fixedTime;
 		bmusic = PlayerPrefs.GetInt("bowlmusic",1);
 	}
