@@ -2,7 +2,6 @@
 // (gravity, velocity, spheres resting on and glancing off static boxes, spheres knocking spheres).
 using System;
 using System.Collections.Generic;
-using System.IO;
 
 namespace UnityEngine
 {
@@ -166,16 +165,13 @@ namespace UnityEngine
 	public class Collision
 	{
 		public GameObject gameObject { get; private set; }
-		public Transform transform { get { return gameObject.transform; } }
 		internal Collision (GameObject other) { gameObject = other; }
 	}
 
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public float distance;
 		public Transform transform { get { return collider == null ? null : collider.transform; } }
-		public Vector3 point;
 	}
 
 	public static class Physics
@@ -193,7 +189,7 @@ namespace UnityEngine
 						float t = ((Collider)c).Hit (ray);
 						if (t >= 0f && t < best) {
 							best = t;
-							hitInfo = new RaycastHit { collider = (Collider)c, distance = t, point = ray.origin + ray.direction * t };
+							hitInfo = new RaycastHit { collider = (Collider)c };
 						}
 					}
 			return hitInfo.collider != null;

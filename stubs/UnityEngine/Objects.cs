@@ -72,14 +72,11 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public Transform transform { get { return gameObject.transform; } }
 		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
 		public AudioSource audio { get { return gameObject.audio; } }
 		public Renderer renderer { get { return gameObject.renderer; } }
 		public Camera camera { get { return gameObject.camera; } }
-		public Component GetComponent (Type type) { return gameObject.GetComponent (type); }
-		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T> (); }
 
 		// A copy for Instantiate; parts that must not be shared are copied in CloneState.
 		internal Component Clone () { Component c = (Component)MemberwiseClone (); c.CloneState (); return c; }
@@ -107,7 +104,6 @@ namespace UnityEngine
 			get { return rotation * Vector3.forward; }
 			set { rotation = Quaternion.LookRotation (value); }
 		}
-		public Vector3 up { get { return rotation * Vector3.up; } }
 
 		public void Rotate (float xAngle, float yAngle, float zAngle)
 		{
