@@ -79,6 +79,17 @@ public static class Scenes
 		return go;
 	}
 
+	// A prefab tagged with its name, with a rigidbody, a sphere collider and a sound.
+	static GameObject Body (string name, float radius)
+	{
+		GameObject go = Template (name);
+		go.tag = name;
+		Add<Rigidbody> (go);
+		Add<SphereCollider> (go).radius = radius;
+		Add<AudioSource> (go);
+		return go;
+	}
+
 	static void Begin ()
 	{
 		Add<gamead> (MainCamera (Vector3.zero, Quaternion.identity));
@@ -101,19 +112,11 @@ public static class Scenes
 		Add<AudioSource> (new GameObject ("BanV"));
 		Add<AudioSource> (new GameObject ("drop"));
 
-		GameObject pin = Template ("pz");
-		pin.tag = "pz";
-		Add<Rigidbody> (pin);
-		Add<SphereCollider> (pin).radius = 0.175f;
-		Add<AudioSource> (pin);
+		GameObject pin = Body ("pz", 0.175f);
 		Add<pzdestroy> (pin);
 		Add<pzAudio> (pin);
-		GameObject ball = Template ("ball");
-		ball.tag = "ball";
-		Add<Rigidbody> (ball);
-		Add<SphereCollider> (ball).radius = 0.5f;
+		GameObject ball = Body ("ball", 0.5f);
 		Add<Renderer> (ball);
-		Add<AudioSource> (ball);
 		Add<TouchtoMove> (ball).@object = ball;
 
 		Init init = Add<Init> (new GameObject ("Init"));
