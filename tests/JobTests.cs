@@ -10,7 +10,7 @@ public class JobTests : GameTest
 	[Fact]
 	public void TouchSwipeFromTheBallRollsItIntoThePinsAndScoresTheRoll ()
 	{
-		Do ("pref moshi 1", "load ball", "frames 3");
+		Do ("load ball", "frames 3");
 		string ball = Where ("ball(Clone)");
 		Init init = Find<Init> ("Init");
 		string printed = Do ("touch Began " + ball, "frames 1", "touch Ended " + ball.Split (' ') [0] + " 778", "frames 300");
@@ -62,7 +62,7 @@ public class JobTests : GameTest
 		Assert.False (ballzizhuan3.flag3);
 		Assert.True (ballzizhuan1.flag1 && ballzizhuan2.flag2 && ballzizhuan4.flag4 && ballzizhuan5.flag5 && ballzizhuan6.flag6);
 		Assert.Equal (new Vector3 (-1.42849f, -7.3f, 1.5f), GameObject.Find ("halo").transform.position);
-		Do ("pref moshi 1", "load ball", "frames 1");
+		Do ("load ball", "frames 1");
 		Assert.Equal ("wenli3", Find<Init> ("Init").ball.renderer.material.mainTexture.name);
 	}
 

@@ -32,7 +32,7 @@ public class TouchtoMove : MonoBehaviour {
 	public int bmusic = 1;
 	void Start () {
 		//读取游戏模式并记录
-		ms = PlayerPrefs.GetInt("moshi");
+		ms = PlayerPrefs.GetInt("moshi",1);
 		mouseClick = Application.platform != RuntimePlatform.Android;
 		startban = Time.fixedTime;
 		bmusic = PlayerPrefs.GetInt("bowlmusic",1);
