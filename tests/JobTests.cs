@@ -33,6 +33,8 @@ public class JobTests : GameTest
 		Assert.Equal ("*" + score + "*50", PlayerPrefs.GetString ("score"));
 		Assert.Matches (@"^\*\d{4}/\d\d/\d\d \d\d:\d\d\*2020/01/01 10:00$", PlayerPrefs.GetString ("date"));
 		Assert.Equal (score, PlayerPrefs.GetInt ("Mscore"));
+		Assert.InRange (PlayerPrefs.GetInt ("StrikeCount"), 1, 12);
+		Assert.InRange (PlayerPrefs.GetInt ("SpareCount"), 1, 10);
 		Assert.Contains ("pref StrikeCount ", printed);
 		Assert.Contains ("pref SpareCount ", printed);
 		Assert.Contains ("gui button jixuTexture", printed);

@@ -197,7 +197,14 @@ namespace UnityEngine
 
 		internal static void Reset () { contacts.Clear (); }
 
+		// A fixed step in eight sub-steps, short enough that no sphere passes through another.
 		internal static void Step (float dt)
+		{
+			for (int i = 0; i < 8; i++)
+				SubStep (dt / 8);
+		}
+
+		static void SubStep (float dt)
 		{
 			List<SphereCollider> bodies = new List<SphereCollider> ();
 			List<BoxCollider> boxes = new List<BoxCollider> ();
