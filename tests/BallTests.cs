@@ -66,6 +66,19 @@ public class BallTests : GameTest
 	}
 
 	[Fact]
+	public void SensorButtonOnAWiderScreenIsCentredAndTakesItsTouch ()
+	{
+		Screen.width = 1536;
+		Screen.height = 2048;
+		TouchtoMove.tflag = false; // a sensor throw of another test hides the button till its roll ends
+		LoadBall (2);
+		Vector3 button = ScreenCenterOf ("buttons0");
+		Assert.Equal (768f, button.x, 2);
+		Do ("touch Began " + button.x + " " + button.y, "frames 1");
+		Assert.Equal (2, Init.CKflag);
+	}
+
+	[Fact]
 	public void SensorSwingBelowOneThrowsNothing ()
 	{
 		LoadBall (2);

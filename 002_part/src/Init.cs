@@ -167,6 +167,7 @@ public class Init : MonoBehaviour
     // 初始化
     void  Start()
     {
+        Main();
         ms=PlayerPrefs.GetInt("moshi");
         tz=true;
         pzz=true;
@@ -253,10 +254,11 @@ public class Init : MonoBehaviour
         {
             // The layout is designed for a 540-unit-wide 9:16 portrait area. width =
             // (Screen.height*9/16)/540, and shiaa is the side margin left when the screen is wider
-            // than 9:16. For example, at 1200x1920, width = 2.0 and shiaa = (1200-1080)/2 = 60.
+            // than 9:16, in those units. For example, at 1200x1920, width = 2.0 and shiaa =
+            // (1200-1080)/2/2.0 = 30.
             float height=Screen.height/960.0f;
             float width=Screen.height*9/8640.0f;
-            var shiaa=(Screen.width-Screen.height*9/16)/2;
+            var shiaa=(Screen.width-Screen.height*9/16)/2/width;
 
             foreach (Touch touch in Input.touches)
             {
@@ -266,8 +268,8 @@ public class Init : MonoBehaviour
                     {
                         if(Input.GetTouch(0).position.x <= (350+shiaa)*width
                             && Input.GetTouch(0).position.x >= (190+shiaa)*width
-                            && Input.GetTouch(0).position.y >= (200+shiaa)*height
-                            && Input.GetTouch(0).position.y <= (360+shiaa)*height)
+                            && Input.GetTouch(0).position.y >= 200*height
+                            && Input.GetTouch(0).position.y <= 360*height)
                             CKflag=2;
                     }
                     else if(touch.phase == TouchPhase.Ended)
@@ -387,8 +389,13 @@ public class Init : MonoBehaviour
                             totals[field-3]=20+downs1;
                         }
 
+                        // A strike in the tenth frame also closes the ninth, which has no second
+                        // bonus roll to wait for.
                         if(field==10)
+                        {
+                            totals[field-2]=10+downs1;
                             totals[field-1]=10;
+                        }
                         bowlSet=2;
 
                         flag=2;
@@ -698,7 +705,8 @@ public class Init : MonoBehaviour
                 titi.transform.position = tt;
             }
 
-            if(titi.transform.position.y == 10 && down == false)
+            // The 0.05 steps add up with float error, so the top is matched within half a step.
+            if(Mathf.Abs(titi.transform.position.y-10) < 0.025f && down == false)
             {   
                 tz=false;
                 down=true;
@@ -743,7 +751,7 @@ public class Init : MonoBehaviour
         int g;
    		float height=Screen.height/960.0f;
         float width=Screen.height*9/8640.0f;
-        int shiaa=(Screen.width-Screen.height*9/16)/2;
+        float shiaa=(Screen.width-Screen.height*9/16)/2/width;
         var f9=240*width;
 
         if(!TouchtoMove.tflag && ms==2)
