@@ -10,6 +10,7 @@ public class JobTests : GameTest
 	[Fact]
 	public void TouchSwipeFromTheBallRollsItIntoThePinsAndScoresTheRoll ()
 	{
+		pzAudio.yinxiao = 1;
 		Do ("load ball", "frames 3");
 		string ball = Where ("ball(Clone)");
 		Init init = Find<Init> ("Init");
@@ -53,6 +54,11 @@ public class JobTests : GameTest
 		beginEscapeAndMenu.ss = 1;
 		Assert.Contains ("level begin", Click ("huizhucaidanTexture"));
 		Assert.Equal (2, beginEscapeAndMenu.ss);
+		// A wider screen centres the same layout: its 405 px column starts 437 px in.
+		Screen.width = 1280;
+		Screen.height = 720;
+		Do ("load tiaozhuanjiemian", "frames 1");
+		Assert.Contains ("draw total1 (587, 270, 45, 60)", GUI.draws);
 	}
 
 	[Fact]
@@ -128,7 +134,7 @@ public class JobTests : GameTest
 			Assert.Contains ("level begin", Do ("key Escape", "frames 1"));
 			Assert.Equal (2, beginEscapeAndMenu.ss);
 		}
-		foreach (string sceneAndKey in new[] { "play Menu", "help Menu", "settings Home" }) {
+		foreach (string sceneAndKey in new[] { "play Menu", "help Menu", "settings Menu" }) {
 			string[] w = sceneAndKey.Split (' ');
 			Engine.QuitRequested = false;
 			Do ("load " + w [0], "frames 1");

@@ -14,7 +14,7 @@ public class CKhelp1 : MonoBehaviour
     {
         var scale570 = Screen.height / 960f;
         var scale1060 = Screen.height * 9 / 8640f;
-        var n2 = (Screen.width - Screen.height * 9 / 16) / 2;
+        var n2 = (Screen.width - Screen.height * 9 / 16) / 2 / scale1060;
         // Both scales equal Screen.height / 960, so 540 x 960 design units fill a 9:16 strip the
         // full screen height. For example, a height of 1920 gives a scale of 2 and a 1080 x 1920
         // picture.

@@ -14,7 +14,7 @@ public class CKhelp2 : MonoBehaviour
     {
         var scale570 = Screen.height / 960f;
         var scale1060 = Screen.height * 9 / 8640f;
-        var n2 = (Screen.width - Screen.height * 9 / 16) / 2;
+        var n2 = (Screen.width - Screen.height * 9 / 16) / 2 / scale1060;
         // The same 9:16 layout as the first page: scale = Screen.height / 960, so 540 x 960 units
         // span the full height.
         GUI.DrawTexture(new Rect(n2 * scale1060, 0 * scale570, 540 * scale1060, 960 * scale570), CKhelp2Texture,

@@ -14,7 +14,7 @@ public class CKhelp3 : MonoBehaviour
     {
         var scale570 = Screen.height / 960f;
         var scale1060 = Screen.height * 9 / 8640f;
-        var n2 = (Screen.width - Screen.height * 9 / 16) / 2;
+        var n2 = (Screen.width - Screen.height * 9 / 16) / 2 / scale1060;
         // The same 9:16 layout as the other pages, scaled by Screen.height / 960.
         GUI.DrawTexture(new Rect(n2 * scale1060, 0 * scale570, 540 * scale1060, 960 * scale570), CKhelp3Texture,
             ScaleMode.StretchToFill, true, 0.5625f);

@@ -21,9 +21,10 @@ public class JieShuTiaoZhuanJieMian : MonoBehaviour {
 		// both are 1.0.
 		float scale2 = Screen.height*9/8640.0f;
 		
-		// Half of the width left over beside a 9:16 column. For example, at 1280x720 the column is
-		// 405 px, so the margin is (1280-405)/2 = 437, or 457 after the extra 20.
-		int widthDelta = (int)((Screen.width - Screen.height*9/16)/2);
+		// Half of the width left over beside a 9:16 column, in layout units. For example, at
+		// 1280x720 the column is 405 px, so the margin is (1280-405)/2 = 437 px, or 437/0.75 = 582.7
+		// units, and 602.7 after the extra 20.
+		float widthDelta = (Screen.width - Screen.height*9/16)/2/scale2;
 		widthDelta+=20;
 		
 		GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),Tex);
@@ -36,7 +37,7 @@ public class JieShuTiaoZhuanJieMian : MonoBehaviour {
         int temp1 = (int) (curScore/100);
         int temp2 = (int) (curScore/10)%10;
         int temp3 = curScore%10;
-		int curScoreX = widthDelta+270;
+		float curScoreX = widthDelta+270;
         int curScoreY = 360;
 		GUI.DrawTexture(new Rect((curScoreX-90)*scale2,curScoreY*scale2,60*scale2,80*scale2),total[temp1],ScaleMode.ScaleToFit,true,0.75f);
 		GUI.DrawTexture(new Rect((curScoreX-30)*scale2,curScoreY*scale2,60*scale2,80*scale2),total[temp2],ScaleMode.ScaleToFit,true,0.75f);

@@ -227,7 +227,8 @@ public class TouchtoMove : MonoBehaviour {
 							rigidbody.velocity = new Vector3(-v2*Mathf.Sin(v1)*1.4f,0,-v2*Mathf.Cos(v1)*1.4f);
 							
 							status = true;
-							audio.Play();
+							if(bmusic==1)
+								audio.Play();
 
 						}
 					}

@@ -33,7 +33,7 @@ public class help : MonoBehaviour {
 		float scale2 = Screen.height*9/8640.0f;
 
         //计算水平偏移量并在偏移后绘制
-		int widthDelta = (int)((Screen.width - Screen.height*9/16)/2);
+		float widthDelta = (Screen.width - Screen.height*9/16)/2/scale2;
 
 		// The panel is laid out in 540x960 units, which scale2 maps to the screen height.
 		GUI.DrawTexture(new Rect((0+widthDelta)*scale2,0*scale2,540*scale2,960*scale2),blackTexture,ScaleMode.ScaleToFit,true,9/16.0f);

@@ -21,7 +21,7 @@ public class shezhi : MonoBehaviour {
 	public Texture chuanganqiTexture;
 	public AudioSource MyAudioSource;
 	static public bool ok;
-	static public bool ok1;
+	static public bool ok1=true;
 	static public int moshi=1;
 	static public int ok2=1;
 	public Transform prefabs;
@@ -54,10 +54,10 @@ public class shezhi : MonoBehaviour {
 		// haoshi and longshu both equal height/960, so a 1920-pixel-high screen gives 2 for each.
 		float haoshi=Screen.height/960f;
 		float longshu=Screen.height*9/8640f;
-		// This is the integer side margin for a 9:16 column: width 1440 and height 1920 give
-		// (1440-1080)/2 = 180.
-		int chang=(Screen.width - Screen.height*9/16)/2;	
-		GUI.DrawTexture(new Rect(0+chang,0,540*longshu,960*longshu),blackTexture,ScaleMode.ScaleToFit,true,0.5625f);
+		// This is the side margin for a 9:16 column in layout units: width 1440 and height 1920 give
+		// (1440-1080)/2 = 180 px, or 90 units.
+		float chang=(Screen.width - Screen.height*9/16)/2/longshu;	
+		GUI.DrawTexture(new Rect((0+chang)*longshu,0,540*longshu,960*longshu),blackTexture,ScaleMode.ScaleToFit,true,0.5625f);
 		GUI.DrawTexture(new Rect((30+chang)*longshu,30*haoshi,480*longshu,900*haoshi),shezhiTexture,ScaleMode.StretchToFill,true,0.5911458f);
 		GUI.Label(new Rect((150+chang)*longshu,100*haoshi,280*longshu,100*haoshi),SETTINGSTexture);
 		GUI.Label(new Rect((100+chang)*longshu,380*haoshi,230*longshu,100*haoshi),soundfxTexture);
