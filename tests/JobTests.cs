@@ -10,7 +10,7 @@ public class JobTests : GameTest
 	[Fact]
 	public void TouchSwipeFromTheBallRollsItIntoThePinsAndScoresTheRoll ()
 	{
-		pzAudio.yinxiao = 1;
+		pzAudio.yinxiao = 1; // pin sound is static: another test may have ticked it off
 		Do ("load ball", "frames 3");
 		string ball = Where ("ball(Clone)");
 		Init init = Find<Init> ("Init");

@@ -32,7 +32,7 @@ public class ScoringTests : GameTest
 	[InlineData (9, "10", 9, 10)]       // a strike in the tenth frame, no bonus ball
 	[InlineData (8, "10 4 6", 8, 20)]   // frame 9 a strike, frame 10 a spare
 	[InlineData (7, "10 10 5", 7, 25)]  // frames 8 and 9 strikes, frame 10 opened with 5
-	[InlineData (8, "10 10", 8, 20)]     // frames 9 and 10 strikes
+	[InlineData (8, "10 10", 8, 20)]    // frames 9 and 10 strikes
 	public void FrameTotals (int openFrames, string rolls, int frame, int total)
 	{
 		for (int i = 0; i < openFrames * 2; i++)
